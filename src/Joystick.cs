@@ -21,17 +21,19 @@ public class Joystick : MonoBehaviour , IDragHandler , IPointerUpHandler , IPoin
 
     public float Horizontal { get { return inputVector.x; } }
     public float Vertical { get { return inputVector.y; } }
-    /// <summary>
-    /// These handlers do nothing here, so inputVector stays zero unless a subclass writes it.
-    /// </summary>
-    public virtual void OnDrag(PointerEventData eventData){  }
+    public virtual void OnDrag(PointerEventData eventData)
+    {
+        inputVector = (eventData.position - (Vector2)background.position) * (2 / background.sizeDelta.x);
+        if (inputVector.magnitude > 1) inputVector = inputVector.normalized;
+        handle.anchoredPosition = inputVector * (background.sizeDelta.x / 2) * handleLimit;
+    }
     /// <summary>
     /// Each enabled joystick overwrites the static input, so the last one enabled wins; disabling
     /// does not clear it.
     /// </summary>
     void OnEnable(){ input = this; }
-    public virtual void OnPointerDown(PointerEventData eventData) { }
-    public virtual void OnPointerUp(PointerEventData eventData){}
+    public virtual void OnPointerDown(PointerEventData eventData) { isUsing = true; OnDrag(eventData); }
+    public virtual void OnPointerUp(PointerEventData eventData){ isUsing = false; handle.anchoredPosition = inputVector = Vector2.zero; }
 
 
 }

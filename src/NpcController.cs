@@ -25,9 +25,8 @@ public class NpcController : ShipController
 
     void OnCollisionEnter(Collision collision)
     {
-        // Vector2.Distance drops z, so this 21 limit and the 80 below compare only x and y. Water
-        // hits never cost health.
-        if (collision.gameObject.tag != "Water" && Vector2.Distance(transform.position, target) < 21)
+        // Water hits never cost health.
+        if (collision.gameObject.tag != "Water" && Vector3.Distance(transform.position, target) < 21)
         {
             // An island hit empties health at once unless superCop; any other hit costs one point.
             if (collision.gameObject.tag == "Island")
@@ -87,7 +86,7 @@ public class NpcController : ShipController
         }
 
         // Ships past 80 units are zeroed and explode on the next Update, scoring like a kill.
-        if(Vector2.Distance(transform.position , target) > 80)
+        if(Vector3.Distance(transform.position , target) > 80)
         {
             npcHpCount = 0;
         }

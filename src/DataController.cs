@@ -5,6 +5,5 @@ public class DataController : MonoBehaviour {
 
 	void Awake () { instance = this; }
 	public int LoadInt(string key){ return PlayerPrefs.GetInt(key); }
-
 	public void SaveInt(string key, int value){ PlayerPrefs.SetInt(key, value); }
 }
